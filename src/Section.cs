@@ -310,9 +310,9 @@ public class Section : MonoBehaviour {
 					Pause_Logo_GUI.active = false;
 					Volume_GUI.active = false;
 					
-					// Resuming during the final countdown (life below 3) brings back the digit
+					// Resuming during the final countdown (life 3 to 0) brings back the digit
 					// instead of the HUD. This matches what the timer is showing.
-					if (I_timer_count < 3)
+					if (I_timer_count <= 3)
 					{
 						GUI_321.active = true;
 					}
