@@ -35,8 +35,7 @@ static class Levels
 
     static void MainMenu()
     {
-        CameraObject("Main_Camera", new Vector3(0, 0, -10));
-        var script = new GameObject("Main_Menu").AddComponent<Call_On_Load>();
+        var script = Menu<Call_On_Load>("Main_Menu");
         script.GO_play_button = Image(Button("Play_Button"));
         script.GO_high_scores_button = Image(Button("High_Score_Button"));
         script.GO_Volume_High = Image(new GameObject("Volume_High"));
@@ -49,8 +48,7 @@ static class Levels
 
     static void HighScores()
     {
-        CameraObject("Main_Camera", new Vector3(0, 0, -10));
-        var script = new GameObject("High_Scores_Menu").AddComponent<High_Score_Call_On_Load>();
+        var script = Menu<High_Score_Call_On_Load>("High_Scores_Menu");
         script.GUI_Rank = Label("Rank_Column", "");
         script.GUI_Name = Label("Name_Column", "");
         script.GUI_Distance = Label("Distance_Column", "");
@@ -60,8 +58,7 @@ static class Levels
 
     static void Settings()
     {
-        CameraObject("Main_Camera", new Vector3(0, 0, -10));
-        var script = new GameObject("Settings_Menu").AddComponent<Settings_Menu_Call_On_Load>();
+        var script = Menu<Settings_Menu_Call_On_Load>("Settings_Menu");
         script.GO_Slide_1_Slider = Slider(1, 10, 7.836579f);
         script.GO_Slide_2_Slider = Slider(2, -10, -13.98639f);
         script.GO_Slider_1_info = Label("Slider_1_Info", "Steering sensitivity");
@@ -82,8 +79,7 @@ static class Levels
 
     static void GameOver()
     {
-        CameraObject("Main_Camera", new Vector3(0, 0, -10));
-        var script = new GameObject("Game_Over_Menu").AddComponent<Game_Over_Call_On_Load>();
+        var script = Menu<Game_Over_Call_On_Load>("Game_Over_Menu");
         script.GUI_Distance = Label("Distance", "");
         script.GUI_Rank = Label("Rank", "");
         script.GO_Name2 = Label("Name_Caption", "Name :");
@@ -147,6 +143,13 @@ static class Levels
         Box("Platform_No_Sides", new Vector3(0, -0.5f, 440), new Vector3(2, 1, 80));
         for (int z = 480; z < 1300; z += 100)
             Box("Platform", new Vector3(0, -0.5f, z + 50), new Vector3(2, 1, 100));
+    }
+
+    /// <summary>A menu level's camera and the object that holds its script.</summary>
+    static T Menu<T>(string name) where T : MonoBehaviour, new()
+    {
+        CameraObject("Main_Camera", new Vector3(0, 0, -10));
+        return new GameObject(name).AddComponent<T>();
     }
 
     static GameObject CameraObject(string name, Vector3 position)

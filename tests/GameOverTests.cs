@@ -4,10 +4,10 @@ using Xunit;
 
 public class GameOverTests : Play
 {
-    /// <summary>A game from the main menu: past the instructions, at full speed for the given
-    /// seconds, then standing still until life runs out; then the commands given.</summary>
-    static string[] Game(float seconds, params string[] then) =>
-        new[] { "click Play_Button", "click Backdrop", "tilt -0.5 0", "wait " + seconds, "tilt -0.95 0", "wait 11" }.Concat(then).ToArray();
+    /// <summary>A game at full speed for the given seconds, then standing still until life runs
+    /// out; then the commands given.</summary>
+    static string[] Ended(float seconds, params string[] then) =>
+        Game(new[] { "tilt -0.5 0", "wait " + seconds, "tilt -0.95 0", "wait 11" }.Concat(then).ToArray());
 
     static int Score => PlayerPrefs.GetInt("MG_Score");
 
@@ -25,7 +25,7 @@ public class GameOverTests : Play
     [Fact]
     public void EndedGameShowsItsDistanceAndRank()
     {
-        Assert.EndsWith("level Game_Over_Menu\n", Run(Game(1)));
+        Assert.EndsWith("level Game_Over_Menu\n", Run(Ended(1)));
         Assert.InRange(Score, 5, 15);
         Assert.Equal("Distance : " + Score + "M", Text("Distance"));
         Assert.Equal("Rank : #1", Text("Rank"));
@@ -36,7 +36,7 @@ public class GameOverTests : Play
     public void UnrankedScoreGreysAndDisablesNameAndSubmit()
     {
         Table(Enumerable.Range(0, 15).Select(i => 1000 - i).ToArray());
-        var output = Run(Game(1, "click Name_Collider", "type Bob", "click Summit_Collider"));
+        var output = Run(Ended(1, "click Name_Collider", "type Bob", "click Summit_Collider"));
         Assert.Equal("Rank : Not Top 15", Text("Rank"));
         Assert.Contains("no keyboard is open", output);
         Assert.Equal("Submit", Text("Submit"));
@@ -47,16 +47,16 @@ public class GameOverTests : Play
     [Fact]
     public void TypedNameShowsUpTo15Characters()
     {
-        Run(Game(1, "click Name_Collider", "type Alice"));
+        Run(Ended(1, "click Name_Collider", "type Alice"));
         Assert.Equal("Alice", Text("Name"));
-        Run(Game(1, "click Name_Collider", "type ABCDEFGHIJKLMNO", "type ABCDEFGHIJKLMNOP"));
+        Run(Ended(1, "click Name_Collider", "type ABCDEFGHIJKLMNO", "type ABCDEFGHIJKLMNOP"));
         Assert.Equal("ABCDEFGHIJKLMNO", Text("Name"));
     }
 
     [Fact]
     public void SubmitEntersTheTableAtItsRankOnceAVisit()
     {
-        Run(Game(1.5f, "click Name_Collider", "type Alice", "click Summit_Collider", "click Summit_Collider"));
+        Run(Ended(1.5f, "click Name_Collider", "type Alice", "click Summit_Collider", "click Summit_Collider"));
         int first = Score;
         Assert.Equal("submitted", Text("Submit"));
         Assert.Equal(Color.grey, Find("Name").guiText.material.color);
@@ -64,10 +64,10 @@ public class GameOverTests : Play
         Assert.Equal(0, PlayerPrefs.GetInt("HS_2_Dis"));
         Assert.Equal("Alice", PlayerPrefs.GetString("GO_Name"));
 
-        Run(Game(0.5f, "show"));
+        Run(Ended(0.5f, "show"));
         Assert.Equal("Alice", Text("Name"));
         Assert.Equal("Rank : #2", Text("Rank"));
-        Run(Game(0.5f, "click Name_Collider", "type Bob", "click Summit_Collider", "click Main_Menu_Collider", "click High_Score_Button"));
+        Run(Ended(0.5f, "click Name_Collider", "type Bob", "click Summit_Collider", "click Main_Menu_Collider", "click High_Score_Button"));
         Assert.StartsWith("Alice\nBob\n\n", Text("Name_Column"));
         Assert.StartsWith(first + "M\n" + Score + "M\n0M\n", Text("Distance_Column"));
     }
@@ -78,7 +78,7 @@ public class GameOverTests : Play
     [InlineData("back", "Main_Menu")]
     public void ButtonsAndBackKeyLoadTheirLevels(string command, string level)
     {
-        Assert.EndsWith("level Game_Over_Menu\nlevel " + level + "\n", Run(Game(1, command)));
+        Assert.EndsWith("level Game_Over_Menu\nlevel " + level + "\n", Run(Ended(1, command)));
     }
 
     [Fact]

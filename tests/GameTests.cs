@@ -4,9 +4,6 @@ using Xunit;
 
 public class GameTests : Play
 {
-    /// <summary>Section 1 from the main menu, past the instructions, then the commands given.</summary>
-    static string[] Game(params string[] then) => new[] { "click Play_Button", "click Backdrop" }.Concat(then).ToArray();
-
     static Vector3 Ball => Find("Ball").transform.position;
 
     static bool Shown(params string[] names) => names.All(name => Find(name).active);

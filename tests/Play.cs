@@ -33,6 +33,9 @@ public abstract class Play : IDisposable
         return output.ToString();
     }
 
+    /// <summary>Section 1 from the main menu, past the instructions, then the commands given.</summary>
+    protected static string[] Game(params string[] then) => new[] { "click Play_Button", "click Backdrop" }.Concat(then).ToArray();
+
     /// <summary>An object of the level the last run ended in.</summary>
     protected static GameObject Find(string name) => Player.Scene.Single(o => o.name == name);
 
