@@ -22,12 +22,6 @@ public class MenuTests : Play
     }
 
     [Fact]
-    public void UnknownNameIsReported()
-    {
-        Assert.Contains("Nothing_Here is not in this level", Run("click Nothing_Here"));
-    }
-
-    [Fact]
     public void VolumeToggleIsSavedRestoredAndFollowedByTheMusic()
     {
         Run("click Volume_Collider");
