@@ -111,7 +111,7 @@ namespace UnityEngine
         public bool active = true;
 
         /// <summary>The first active camera of the loaded level.</summary>
-        public static Camera main => Player.Objects.Where(o => o.active).Select(o => o.camera).FirstOrDefault(c => c != null && c.active);
+        public static Camera main => Player.Active<Camera>().FirstOrDefault(c => c.active);
 
         /// <summary>An orthographic view: screen (x, y) is world (x, y), looking along +z.</summary>
         public Ray ScreenPointToRay(Vector3 position) =>
