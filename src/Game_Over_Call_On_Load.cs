@@ -116,8 +116,12 @@ public class Game_Over_Call_On_Load : MonoBehaviour
                 }
                 if ((RH_rayCastHit.transform.name == "Summit_Collider") && B_summit_once)
                 {
-                    // The name passed in is whatever the label shows. If the player never typed,
-                    // that is the "Touch to Enter" prompt.
+                    // The name passed in is whatever the label shows. The "Touch to Enter" prompt
+                    // is no name: it is submitted and saved as empty, so the prompt shows again.
+                    if (GO_Name.guiText.text == "Touch to Enter")
+                    {
+                        GO_Name.guiText.text = string.Empty;
+                    }
                     Add_Score(I_Score, GO_Name.guiText.text);
                     submit_GUI.guiText.text = "submitted";
                     submit_GUI.guiText.material.color = UnityEngine.Color.grey;
@@ -177,17 +181,17 @@ public class Game_Over_Call_On_Load : MonoBehaviour
         }
         else
         {
-            // This branch only sorts, so a score that did not enter can still be found below if it
-            // equals an existing entry.
+            // This branch only sorts. A score that did not enter is not searched for below, even
+            // if it equals an existing entry, so it keeps 16.
             array.Sort();
             array.Reverse();
         }
         // The loop does not stop at the first match, so the last equal entry wins. Example: table
         // 900, 500, 500 and Dis 500 gives index 2, not 1. With an empty table of zeros and Dis 0,
-        // it gives 14.
+        // it gives 16.
         for (int i = 0; i < 15; i++)
         {
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Dis, array[i]))
+            if ((Dis > num2) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Dis, array[i]))
             {
                 num = i;
             }
@@ -219,7 +223,7 @@ public class Game_Over_Call_On_Load : MonoBehaviour
         }
         for (int i = 0; i < 15; i++)
         {
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Dis, array[i]))
+            if ((Dis > num2) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Dis, array[i]))
             {
                 num = i;
             }

@@ -455,10 +455,11 @@ public class Section : MonoBehaviour {
 					PlayerPrefs.SetInt("Extra_Section_Distance" , (int)(F_distanceTravelled));
 					PlayerPrefs.SetInt("Extra_Section_Life" , I_timer_count);
 					
-					// From Section 2 the next scene is Section 3. Otherwise it is Section 2.
+					// From Section 2 the next scene is Section 3, and from Section 1 it is Section 2.
+					// Section 3 loads itself again below.
 					if (B_Section_2_Active)
 						Application.LoadLevel("Section_3_Main_Game");
-					else
+					else if (!B_Section_3_Active)
 						Application.LoadLevel("Section_2_Main_Game");
 					
 								if (B_Section_3_Active)

@@ -13,14 +13,14 @@ public class Settings_Menu_Call_On_Load : MonoBehaviour {
 	public void Start (){
 		Screen.sleepTimeout = 0;
 		Vector3 V_position;
-		// A stored x of 0 or less is treated as unset, so a slider saved exactly at 0 or anywhere
-		// left of it reloads at its scene position.
-		if(PlayerPrefs.GetFloat("Slider_1") > 0){
+		// A slider that was never saved stays at its scene position; a saved x, 0 or left of it
+		// included, is put back.
+		if(PlayerPrefs.HasKey("Slider_1")){
 			V_position = GO_Slide_1_Slider.transform.position;
 			V_position.x = PlayerPrefs.GetFloat("Slider_1");
 			GO_Slide_1_Slider.transform.position = V_position;
 		}
-		if(PlayerPrefs.GetFloat("Slider_2") > 0){
+		if(PlayerPrefs.HasKey("Slider_2")){
 			V_position = GO_Slide_2_Slider.transform.position;
 			V_position.x = PlayerPrefs.GetFloat("Slider_2");
 			GO_Slide_2_Slider.transform.position = V_position;

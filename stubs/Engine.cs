@@ -132,6 +132,7 @@ namespace UnityEngine
             }
         }
 
+        public static bool HasKey(string key) => values.ContainsKey(key);
         public static int GetInt(string key) => values.TryGetValue(key, out var v) && v is int i ? i : 0;
         public static float GetFloat(string key) => values.TryGetValue(key, out var v) && v is float f ? f : 0;
         public static string GetString(string key) => values.TryGetValue(key, out var v) && v is string s ? s : "";

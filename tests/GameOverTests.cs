@@ -82,13 +82,13 @@ public class GameOverTests : Play
     }
 
     [Fact]
-    public void CheckScoreGivesTheSlotATieWithThe15thOr16()
+    public void CheckScoreGivesTheSlotOr16ForATieWithThe15th()
     {
         Table(Enumerable.Range(0, 15).Select(i => 1500 - 100 * i).ToArray());
         var script = Script();
         Assert.Equal(1, script.Check_Score(1450));
         Assert.Equal(0, script.Check_Score(2000));
-        Assert.Equal(14, script.Check_Score(100));
+        Assert.Equal(16, script.Check_Score(100));
         Assert.Equal(16, script.Check_Score(99));
     }
 
@@ -98,6 +98,7 @@ public class GameOverTests : Play
         Table(Enumerable.Range(0, 15).Select(i => 1500 - 100 * i).ToArray());
         Script().Add_Score(1450, "New");
         Assert.Equal(new[] { "N1", "New", "N2" }, new[] { 1, 2, 3 }.Select(i => PlayerPrefs.GetString("HS_" + i + "_Name")));
+        Script().Add_Score(200, "Tie");
         Assert.Equal("N14", PlayerPrefs.GetString("HS_15_Name"));
         Assert.Equal(new[] { 1500, 1450, 1400, 200 }, new[] { 1, 2, 3, 15 }.Select(i => PlayerPrefs.GetInt("HS_" + i + "_Dis")));
 

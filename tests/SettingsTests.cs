@@ -55,17 +55,12 @@ public class SettingsTests : Play
     }
 
     [Fact]
-    public void ReopenedKnobsComeBackWhereSavedButNotAtZeroOrLeftOfIt()
+    public void ReopenedKnobsComeBackWhereSaved()
     {
-        Run("click Settings_Button_Collider", "click Slide_1_Background 10");
-        Run("click Settings_Button_Collider");
-        Assert.Equal(10, Knob(1));
-        Assert.Equal(Color.black, ResetColour);
-
         Run("click Settings_Button_Collider", "click Slide_1_Background 0", "click Slide_2_Background -5");
         Run("click Settings_Button_Collider");
-        Assert.Equal(Reset1, Knob(1));
-        Assert.Equal(Reset2, Knob(2));
-        Assert.Equal(Color.grey, ResetColour);
+        Assert.Equal(0, Knob(1));
+        Assert.Equal(-5, Knob(2));
+        Assert.Equal(Color.black, ResetColour);
     }
 }
