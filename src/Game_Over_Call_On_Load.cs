@@ -61,9 +61,9 @@ public class Game_Over_Call_On_Load : MonoBehaviour
         }
         // S_Score is only for display, with an "M" suffix. Example: 1250 is shown as "1250M".
         // I_Score keeps the raw number for ranking.
-        S_Score = ((string) Boo.Lang.Runtime.RuntimeServices.op_Addition(UnityEngine.PlayerPrefs.GetInt("MG_Score").ToString(), "M"));
+        S_Score = Boo.Lang.Runtime.RuntimeServices.op_Addition(UnityEngine.PlayerPrefs.GetInt("MG_Score").ToString(), "M");
         I_Score = UnityEngine.PlayerPrefs.GetInt("MG_Score");
-        GUI_Distance.guiText.text = ((string) Boo.Lang.Runtime.RuntimeServices.op_Addition("Distance : ", S_Score));
+        GUI_Distance.guiText.text = Boo.Lang.Runtime.RuntimeServices.op_Addition("Distance : ", S_Score);
         // Check_Score returns a zero-based slot, or 16 when the distance is not among the stored
         // fifteen.
         int num = Check_Score(I_Score);
@@ -82,7 +82,7 @@ public class Game_Over_Call_On_Load : MonoBehaviour
             // Add one to turn the zero-based slot into the displayed rank. Example: slot 0 is
             // shown as #1.
             int num2 = num + 1;
-            GUI_Rank.guiText.text = (string) Boo.Lang.Runtime.RuntimeServices.op_Addition("Rank : #", (object) num2);
+            GUI_Rank.guiText.text = Boo.Lang.Runtime.RuntimeServices.op_Addition("Rank : #", num2);
         }
     }
 
@@ -94,9 +94,9 @@ public class Game_Over_Call_On_Load : MonoBehaviour
         {
             UnityEngine.Application.LoadLevel("Main_Menu");
         }
-        // 0x10 is 16, so the label mirrors keyboard text of up to 15 characters. Longer input
-        // leaves the last shorter text on screen, and that is what gets submitted.
-        if (KB_Main_kb != null && KB_Main_kb.text.Length < 0x10)
+        // The label mirrors keyboard text of up to 15 characters. Longer input leaves the last
+        // shorter text on screen, and that is what gets submitted.
+        if (KB_Main_kb != null && KB_Main_kb.text.Length < 16)
         {
             GO_Name.guiText.text = KB_Main_kb.text;
         }
@@ -161,10 +161,10 @@ public class Game_Over_Call_On_Load : MonoBehaviour
     {
         // 16 means the score was not found. Start treats anything above 15 as outside the table,
         // and Add_Score shifts no names for it.
-        int num = 0x10;
+        int num = 16;
         // The fifteen stored distances are read into a dynamic array so that the candidate can be
         // pushed, sorted and trimmed without touching the saved values. Missing keys read as 0.
-        UnityScript.Lang.Array array = (UnityScript.Lang.Array) (System.Array) new int[] { UnityEngine.PlayerPrefs.GetInt("HS_1_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_2_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_3_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_4_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_5_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_6_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_7_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_8_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_9_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_10_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_11_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_12_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_13_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_14_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_15_Dis") };
+        UnityScript.Lang.Array array = (UnityScript.Lang.Array) new int[] { UnityEngine.PlayerPrefs.GetInt("HS_1_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_2_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_3_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_4_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_5_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_6_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_7_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_8_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_9_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_10_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_11_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_12_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_13_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_14_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_15_Dis") };
         // array[14] is the smallest distance only if the stored table is already in descending
         // order. Add_Score keeps it that way when it saves.
         int num2 = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(array[14]);
@@ -177,7 +177,7 @@ public class Game_Over_Call_On_Load : MonoBehaviour
             array.Push(Dis);
             array.Sort();
             array.Reverse();
-            ((System.Collections.CollectionBase) array).RemoveAt(15);
+            array.RemoveAt(15);
         }
         else
         {
@@ -206,15 +206,15 @@ public class Game_Over_Call_On_Load : MonoBehaviour
     /// </summary>
     public virtual void Add_Score(int Dis, string GO_Name)
     {
-        int num = 0x10;
-        UnityScript.Lang.Array array = (UnityScript.Lang.Array) (System.Array) new int[] { UnityEngine.PlayerPrefs.GetInt("HS_1_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_2_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_3_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_4_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_5_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_6_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_7_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_8_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_9_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_10_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_11_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_12_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_13_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_14_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_15_Dis") };
+        int num = 16;
+        UnityScript.Lang.Array array = (UnityScript.Lang.Array) new int[] { UnityEngine.PlayerPrefs.GetInt("HS_1_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_2_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_3_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_4_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_5_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_6_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_7_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_8_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_9_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_10_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_11_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_12_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_13_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_14_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_15_Dis") };
         int num2 = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(array[14]);
         if (Dis > num2)
         {
             array.Push(Dis);
             array.Sort();
             array.Reverse();
-            ((System.Collections.CollectionBase) array).RemoveAt(15);
+            array.RemoveAt(15);
         }
         else
         {
