@@ -25,7 +25,7 @@ public class Game_Over_Call_On_Load : MonoBehaviour
 
     private int I_Score;
 
-    private bool B_summit_once;
+    private bool B_submit_once;
 
     private bool B_Main_Menu_once;
 
@@ -44,7 +44,7 @@ public class Game_Over_Call_On_Load : MonoBehaviour
     public Game_Over_Call_On_Load()
     {
         S_kb_var_Name = string.Empty;
-        B_summit_once = true;
+        B_submit_once = true;
         B_Main_Menu_once = true;
         B_Play_Again_once = true;
     }
@@ -66,12 +66,12 @@ public class Game_Over_Call_On_Load : MonoBehaviour
         GUI_Distance.guiText.text = Boo.Lang.Runtime.RuntimeServices.op_Addition("Distance : ", S_Score);
         // Check_Score returns a zero-based slot, or 16 when the distance is not among the stored
         // fifteen.
-        int num = Check_Score(I_Score);
+        int I_slot = Check_Score(I_Score);
         // Above 15 means not ranked. Setting the flag to false disables the name and submit
         // colliders in Update, and the grey colour marks them as inactive.
-        if (num > 15)
+        if (I_slot > 15)
         {
-            B_summit_once = false;
+            B_submit_once = false;
             submit_GUI.guiText.material.color = UnityEngine.Color.grey;
             GO_Name.guiText.material.color = UnityEngine.Color.grey;
             GO_Name2.guiText.material.color = UnityEngine.Color.grey;
@@ -81,8 +81,8 @@ public class Game_Over_Call_On_Load : MonoBehaviour
         {
             // Add one to turn the zero-based slot into the displayed rank. Example: slot 0 is
             // shown as #1.
-            int num2 = num + 1;
-            GUI_Rank.guiText.text = Boo.Lang.Runtime.RuntimeServices.op_Addition("Rank : #", num2);
+            int I_rank = I_slot + 1;
+            GUI_Rank.guiText.text = Boo.Lang.Runtime.RuntimeServices.op_Addition("Rank : #", I_rank);
         }
     }
 
@@ -107,14 +107,14 @@ public class Game_Over_Call_On_Load : MonoBehaviour
             // must keep these exact names.
             if (UnityEngine.Physics.Raycast(R_ray, out RH_rayCastHit))
             {
-                if ((RH_rayCastHit.transform.name == "Name_Collider") && B_summit_once)
+                if ((RH_rayCastHit.transform.name == "Name_Collider") && B_submit_once)
                 {
                     // The keyboard opens prefilled with the current label. This is the placeholder
                     // prompt if no name was saved before.
                     S_kb_var_Name = GO_Name.guiText.text;
                     KB_Main_kb = UnityEngine.iPhoneKeyboard.Open(S_kb_var_Name, UnityEngine.iPhoneKeyboardType.Default);
                 }
-                if ((RH_rayCastHit.transform.name == "Summit_Collider") && B_summit_once)
+                if ((RH_rayCastHit.transform.name == "Summit_Collider") && B_submit_once)
                 {
                     // The name passed in is whatever the label shows. The "Touch to Enter" prompt
                     // is no name: it is submitted and saved as empty, so the prompt shows again.
@@ -129,7 +129,7 @@ public class Game_Over_Call_On_Load : MonoBehaviour
                     GO_Name2.guiText.material.color = UnityEngine.Color.grey;
                     // Clearing the flag blocks a second submit in the same visit. Without it, each
                     // tap would insert the same distance again and shift the names once more.
-                    B_summit_once = false;
+                    B_submit_once = false;
                     // The name is saved so the next game-over screen starts with it filled in.
                     UnityEngine.PlayerPrefs.SetString("GO_Name", GO_Name.guiText.text);
                 }
@@ -161,16 +161,16 @@ public class Game_Over_Call_On_Load : MonoBehaviour
     {
         // 16 means the score was not found. Start treats anything above 15 as outside the table,
         // and Add_Score shifts no names for it.
-        int num = 16;
+        int I_slot = 16;
         // The fifteen stored distances are read into a dynamic array so that the candidate can be
         // pushed, sorted and trimmed without touching the saved values. Missing keys read as 0.
         UnityScript.Lang.Array array = (UnityScript.Lang.Array) new int[] { UnityEngine.PlayerPrefs.GetInt("HS_1_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_2_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_3_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_4_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_5_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_6_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_7_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_8_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_9_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_10_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_11_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_12_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_13_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_14_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_15_Dis") };
         // array[14] is the smallest distance only if the stored table is already in descending
         // order. Add_Score keeps it that way when it saves.
-        int num2 = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(array[14]);
+        int I_lowest = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(array[14]);
         // The score must be strictly greater than the last entry to enter the table. A tie with
         // the fifteenth place takes the else branch and is not inserted.
-        if (Dis > num2)
+        if (Dis > I_lowest)
         {
             // Pushing gives 16 elements. After the descending sort, index 15 holds the smallest
             // one and is removed, so the table goes back to exactly fifteen.
@@ -191,12 +191,12 @@ public class Game_Over_Call_On_Load : MonoBehaviour
         // it gives 16.
         for (int i = 0; i < 15; i++)
         {
-            if ((Dis > num2) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Dis, array[i]))
+            if ((Dis > I_lowest) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Dis, array[i]))
             {
-                num = i;
+                I_slot = i;
             }
         }
-        return num;
+        return I_slot;
     }
 
     /// <summary>
@@ -204,12 +204,12 @@ public class Game_Over_Call_On_Load : MonoBehaviour
     /// distances back. The slot chosen here must match the one Check_Score gave Start, so both
     /// ranking blocks have to change together.
     /// </summary>
-    public virtual void Add_Score(int Dis, string GO_Name)
+    public virtual void Add_Score(int Dis, string S_Name)
     {
-        int num = 16;
+        int I_slot = 16;
         UnityScript.Lang.Array array = (UnityScript.Lang.Array) new int[] { UnityEngine.PlayerPrefs.GetInt("HS_1_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_2_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_3_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_4_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_5_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_6_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_7_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_8_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_9_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_10_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_11_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_12_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_13_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_14_Dis"), UnityEngine.PlayerPrefs.GetInt("HS_15_Dis") };
-        int num2 = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(array[14]);
-        if (Dis > num2)
+        int I_lowest = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(array[14]);
+        if (Dis > I_lowest)
         {
             array.Push(Dis);
             array.Sort();
@@ -223,18 +223,17 @@ public class Game_Over_Call_On_Load : MonoBehaviour
         }
         for (int i = 0; i < 15; i++)
         {
-            if ((Dis > num2) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Dis, array[i]))
+            if ((Dis > I_lowest) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Dis, array[i]))
             {
-                num = i;
+                I_slot = i;
             }
         }
-        // num3 is zero-based while the keys are one-based. Slot k writes the new name to
+        // I_slot is zero-based while the keys are one-based. Slot k writes the new name to
         // HS_{k+1}_Name.
-        int num3 = num;
         // Each branch moves names down one place, starting from the bottom. Each key is read
         // before it is overwritten. HS_15_Name is dropped, matching the distance removed by
         // RemoveAt(15).
-        if (num3 == 0)
+        if (I_slot == 0)
         {
             UnityEngine.PlayerPrefs.SetString("HS_15_Name", UnityEngine.PlayerPrefs.GetString("HS_14_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_14_Name", UnityEngine.PlayerPrefs.GetString("HS_13_Name").ToString());
@@ -250,9 +249,9 @@ public class Game_Over_Call_On_Load : MonoBehaviour
             UnityEngine.PlayerPrefs.SetString("HS_4_Name", UnityEngine.PlayerPrefs.GetString("HS_3_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_3_Name", UnityEngine.PlayerPrefs.GetString("HS_2_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_2_Name", UnityEngine.PlayerPrefs.GetString("HS_1_Name").ToString());
-            UnityEngine.PlayerPrefs.SetString("HS_1_Name", GO_Name);
+            UnityEngine.PlayerPrefs.SetString("HS_1_Name", S_Name);
         }
-        else if (num3 == 1)
+        else if (I_slot == 1)
         {
             UnityEngine.PlayerPrefs.SetString("HS_15_Name", UnityEngine.PlayerPrefs.GetString("HS_14_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_14_Name", UnityEngine.PlayerPrefs.GetString("HS_13_Name").ToString());
@@ -267,9 +266,9 @@ public class Game_Over_Call_On_Load : MonoBehaviour
             UnityEngine.PlayerPrefs.SetString("HS_5_Name", UnityEngine.PlayerPrefs.GetString("HS_4_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_4_Name", UnityEngine.PlayerPrefs.GetString("HS_3_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_3_Name", UnityEngine.PlayerPrefs.GetString("HS_2_Name").ToString());
-            UnityEngine.PlayerPrefs.SetString("HS_2_Name", GO_Name);
+            UnityEngine.PlayerPrefs.SetString("HS_2_Name", S_Name);
         }
-        else if (num3 == 2)
+        else if (I_slot == 2)
         {
             UnityEngine.PlayerPrefs.SetString("HS_15_Name", UnityEngine.PlayerPrefs.GetString("HS_14_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_14_Name", UnityEngine.PlayerPrefs.GetString("HS_13_Name").ToString());
@@ -283,9 +282,9 @@ public class Game_Over_Call_On_Load : MonoBehaviour
             UnityEngine.PlayerPrefs.SetString("HS_6_Name", UnityEngine.PlayerPrefs.GetString("HS_5_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_5_Name", UnityEngine.PlayerPrefs.GetString("HS_4_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_4_Name", UnityEngine.PlayerPrefs.GetString("HS_3_Name").ToString());
-            UnityEngine.PlayerPrefs.SetString("HS_3_Name", GO_Name);
+            UnityEngine.PlayerPrefs.SetString("HS_3_Name", S_Name);
         }
-        else if (num3 == 3)
+        else if (I_slot == 3)
         {
             UnityEngine.PlayerPrefs.SetString("HS_15_Name", UnityEngine.PlayerPrefs.GetString("HS_14_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_14_Name", UnityEngine.PlayerPrefs.GetString("HS_13_Name").ToString());
@@ -298,9 +297,9 @@ public class Game_Over_Call_On_Load : MonoBehaviour
             UnityEngine.PlayerPrefs.SetString("HS_7_Name", UnityEngine.PlayerPrefs.GetString("HS_6_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_6_Name", UnityEngine.PlayerPrefs.GetString("HS_5_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_5_Name", UnityEngine.PlayerPrefs.GetString("HS_4_Name").ToString());
-            UnityEngine.PlayerPrefs.SetString("HS_4_Name", GO_Name);
+            UnityEngine.PlayerPrefs.SetString("HS_4_Name", S_Name);
         }
-        else if (num3 == 4)
+        else if (I_slot == 4)
         {
             UnityEngine.PlayerPrefs.SetString("HS_15_Name", UnityEngine.PlayerPrefs.GetString("HS_14_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_14_Name", UnityEngine.PlayerPrefs.GetString("HS_13_Name").ToString());
@@ -312,9 +311,9 @@ public class Game_Over_Call_On_Load : MonoBehaviour
             UnityEngine.PlayerPrefs.SetString("HS_8_Name", UnityEngine.PlayerPrefs.GetString("HS_7_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_7_Name", UnityEngine.PlayerPrefs.GetString("HS_6_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_6_Name", UnityEngine.PlayerPrefs.GetString("HS_5_Name").ToString());
-            UnityEngine.PlayerPrefs.SetString("HS_5_Name", GO_Name);
+            UnityEngine.PlayerPrefs.SetString("HS_5_Name", S_Name);
         }
-        else if (num3 == 5)
+        else if (I_slot == 5)
         {
             UnityEngine.PlayerPrefs.SetString("HS_15_Name", UnityEngine.PlayerPrefs.GetString("HS_14_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_14_Name", UnityEngine.PlayerPrefs.GetString("HS_13_Name").ToString());
@@ -325,9 +324,9 @@ public class Game_Over_Call_On_Load : MonoBehaviour
             UnityEngine.PlayerPrefs.SetString("HS_9_Name", UnityEngine.PlayerPrefs.GetString("HS_8_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_8_Name", UnityEngine.PlayerPrefs.GetString("HS_7_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_7_Name", UnityEngine.PlayerPrefs.GetString("HS_6_Name").ToString());
-            UnityEngine.PlayerPrefs.SetString("HS_6_Name", GO_Name);
+            UnityEngine.PlayerPrefs.SetString("HS_6_Name", S_Name);
         }
-        else if (num3 == 6)
+        else if (I_slot == 6)
         {
             UnityEngine.PlayerPrefs.SetString("HS_15_Name", UnityEngine.PlayerPrefs.GetString("HS_14_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_14_Name", UnityEngine.PlayerPrefs.GetString("HS_13_Name").ToString());
@@ -337,9 +336,9 @@ public class Game_Over_Call_On_Load : MonoBehaviour
             UnityEngine.PlayerPrefs.SetString("HS_10_Name", UnityEngine.PlayerPrefs.GetString("HS_9_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_9_Name", UnityEngine.PlayerPrefs.GetString("HS_8_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_8_Name", UnityEngine.PlayerPrefs.GetString("HS_7_Name").ToString());
-            UnityEngine.PlayerPrefs.SetString("HS_7_Name", GO_Name);
+            UnityEngine.PlayerPrefs.SetString("HS_7_Name", S_Name);
         }
-        else if (num3 == 7)
+        else if (I_slot == 7)
         {
             UnityEngine.PlayerPrefs.SetString("HS_15_Name", UnityEngine.PlayerPrefs.GetString("HS_14_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_14_Name", UnityEngine.PlayerPrefs.GetString("HS_13_Name").ToString());
@@ -348,9 +347,9 @@ public class Game_Over_Call_On_Load : MonoBehaviour
             UnityEngine.PlayerPrefs.SetString("HS_11_Name", UnityEngine.PlayerPrefs.GetString("HS_10_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_10_Name", UnityEngine.PlayerPrefs.GetString("HS_9_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_9_Name", UnityEngine.PlayerPrefs.GetString("HS_8_Name").ToString());
-            UnityEngine.PlayerPrefs.SetString("HS_8_Name", GO_Name);
+            UnityEngine.PlayerPrefs.SetString("HS_8_Name", S_Name);
         }
-        else if (num3 == 8)
+        else if (I_slot == 8)
         {
             UnityEngine.PlayerPrefs.SetString("HS_15_Name", UnityEngine.PlayerPrefs.GetString("HS_14_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_14_Name", UnityEngine.PlayerPrefs.GetString("HS_13_Name").ToString());
@@ -358,46 +357,46 @@ public class Game_Over_Call_On_Load : MonoBehaviour
             UnityEngine.PlayerPrefs.SetString("HS_12_Name", UnityEngine.PlayerPrefs.GetString("HS_11_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_11_Name", UnityEngine.PlayerPrefs.GetString("HS_10_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_10_Name", UnityEngine.PlayerPrefs.GetString("HS_9_Name").ToString());
-            UnityEngine.PlayerPrefs.SetString("HS_9_Name", GO_Name);
+            UnityEngine.PlayerPrefs.SetString("HS_9_Name", S_Name);
         }
-        else if (num3 == 9)
+        else if (I_slot == 9)
         {
             UnityEngine.PlayerPrefs.SetString("HS_15_Name", UnityEngine.PlayerPrefs.GetString("HS_14_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_14_Name", UnityEngine.PlayerPrefs.GetString("HS_13_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_13_Name", UnityEngine.PlayerPrefs.GetString("HS_12_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_12_Name", UnityEngine.PlayerPrefs.GetString("HS_11_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_11_Name", UnityEngine.PlayerPrefs.GetString("HS_10_Name").ToString());
-            UnityEngine.PlayerPrefs.SetString("HS_10_Name", GO_Name);
+            UnityEngine.PlayerPrefs.SetString("HS_10_Name", S_Name);
         }
-        else if (num3 == 10)
+        else if (I_slot == 10)
         {
             UnityEngine.PlayerPrefs.SetString("HS_15_Name", UnityEngine.PlayerPrefs.GetString("HS_14_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_14_Name", UnityEngine.PlayerPrefs.GetString("HS_13_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_13_Name", UnityEngine.PlayerPrefs.GetString("HS_12_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_12_Name", UnityEngine.PlayerPrefs.GetString("HS_11_Name").ToString());
-            UnityEngine.PlayerPrefs.SetString("HS_11_Name", GO_Name);
+            UnityEngine.PlayerPrefs.SetString("HS_11_Name", S_Name);
         }
-        else if (num3 == 11)
+        else if (I_slot == 11)
         {
             UnityEngine.PlayerPrefs.SetString("HS_15_Name", UnityEngine.PlayerPrefs.GetString("HS_14_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_14_Name", UnityEngine.PlayerPrefs.GetString("HS_13_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_13_Name", UnityEngine.PlayerPrefs.GetString("HS_12_Name").ToString());
-            UnityEngine.PlayerPrefs.SetString("HS_12_Name", GO_Name);
+            UnityEngine.PlayerPrefs.SetString("HS_12_Name", S_Name);
         }
-        else if (num3 == 12)
+        else if (I_slot == 12)
         {
             UnityEngine.PlayerPrefs.SetString("HS_15_Name", UnityEngine.PlayerPrefs.GetString("HS_14_Name").ToString());
             UnityEngine.PlayerPrefs.SetString("HS_14_Name", UnityEngine.PlayerPrefs.GetString("HS_13_Name").ToString());
-            UnityEngine.PlayerPrefs.SetString("HS_13_Name", GO_Name);
+            UnityEngine.PlayerPrefs.SetString("HS_13_Name", S_Name);
         }
-        else if (num3 == 13)
+        else if (I_slot == 13)
         {
             UnityEngine.PlayerPrefs.SetString("HS_15_Name", UnityEngine.PlayerPrefs.GetString("HS_14_Name").ToString());
-            UnityEngine.PlayerPrefs.SetString("HS_14_Name", GO_Name);
+            UnityEngine.PlayerPrefs.SetString("HS_14_Name", S_Name);
         }
-        else if (num3 == 14)
+        else if (I_slot == 14)
         {
-            UnityEngine.PlayerPrefs.SetString("HS_15_Name", GO_Name);
+            UnityEngine.PlayerPrefs.SetString("HS_15_Name", S_Name);
         }
         // Distances are written after the names, in the array's sorted order, so the next read of
         // array[14] is again the smallest value. When the score did not qualify, this rewrites the
