@@ -194,13 +194,13 @@ public class Section : MonoBehaviour {
 		// Only one section check runs per frame. Section 1 is the fallback when neither section
 		// flag is set.
 		if (!B_Section_2_Active && !B_Section_3_Active)
-			Check_Ball_Possion();
+			Check_Ball_Position();
 		
 		if (B_Section_2_Active)
-			Check_Ball_Possion_Section_2();
+			Check_Ball_Position_Section_2();
 		
 		if (B_Section_3_Active)
-			Check_Ball_Possion_Section_3();
+			Check_Ball_Position_Section_3();
 		
 		
 		Read_User_Input();								// call a function to update GUI user feedback logic
@@ -476,7 +476,7 @@ public class Section : MonoBehaviour {
 		
 	}
 	
-	public virtual void  Check_Ball_Possion (){
+	public virtual void  Check_Ball_Position (){
 		
 		bool value = true;
 		
@@ -610,7 +610,7 @@ public class Section : MonoBehaviour {
 		}
 	}
 	
-	public virtual void  Check_Ball_Possion_Section_2 (){
+	public virtual void  Check_Ball_Position_Section_2 (){
 		
 		bool value = true;
 		
@@ -737,7 +737,7 @@ public class Section : MonoBehaviour {
 		}
 	}
 	
-	public virtual void  Check_Ball_Possion_Section_3 (){
+	public virtual void  Check_Ball_Position_Section_3 (){
 		
 		bool value = true;
 		
