@@ -1,5 +1,5 @@
 // A plain stand-in for the engine's player loop, not the engine: the host drives it with a level
-// builder and input. See README.md and ../shared/JOBS.md.
+// builder and input. See README.md.
 using System;
 using System.Collections.Generic;
 using System.Linq;
